@@ -24,7 +24,7 @@ namespace NortaLix.Tests
 		internal Int32 Adapter { get { return GraphicsDevice; } }
 		internal Resolution SelectedResolution { get { return Resolution; } }
 		internal Int32 Sound { get { return SoundDevice; } }
-		internal GameOptions.ShockMethod ShockValue { get { return Shock; } set { Shock = value; } }
+		internal GameOptions.ShockMethod ShockValue { set { Shock = value; } }
 		internal Boolean FullScreenValue { set { FullScreen = value; } }
 
 		internal T Find<T>(String name) where T : Control
