@@ -30,7 +30,7 @@ namespace NortaLix.GameCore
 		/// </summary>
 		public static void Enumerate()
 		{
-			List<AdapterInformation> adapters = new List<AdapterInformation>(Manager.Adapters);
+			List<AdapterInformation> adapters = Manager.Adapters;
 			AdapterInformationList = new List<EnumAdapterInformation>();
 			foreach (AdapterInformation adapter in adapters)
 			{

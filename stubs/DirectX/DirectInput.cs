@@ -36,15 +36,26 @@ namespace Microsoft.DirectX.DirectInput
 	}
 
 	/// <summary>
-	/// A list of input devices.
+	/// The game controllers named in DIRECTX_GAME_CONTROLLERS when the list is made, all of them
+	/// attached.
 	/// </summary>
 	public class DeviceList : IEnumerable
 	{
-		internal List<DeviceInstance> Devices = new List<DeviceInstance>();
+		private List<DeviceInstance> _devices = new List<DeviceInstance>();
+
+		internal DeviceList()
+		{
+			foreach (String name in StandInDevices.Read("DIRECTX_GAME_CONTROLLERS"))
+			{
+				DeviceInstance device = new DeviceInstance();
+				device.InstanceName = name;
+				_devices.Add(device);
+			}
+		}
 
 		public IEnumerator GetEnumerator()
 		{
-			return Devices.GetEnumerator();
+			return _devices.GetEnumerator();
 		}
 	}
 
@@ -54,19 +65,11 @@ namespace Microsoft.DirectX.DirectInput
 	public static class Manager
 	{
 		/// <summary>
-		/// The game controllers named in DIRECTX_GAME_CONTROLLERS at the time of the call, all of
-		/// them attached.
+		/// The game controllers attached at the time of the call.
 		/// </summary>
 		public static DeviceList GetDevices(DeviceClass deviceClass, EnumDevicesFlags flags)
 		{
-			DeviceList list = new DeviceList();
-			foreach (String name in StandInDevices.Read("DIRECTX_GAME_CONTROLLERS"))
-			{
-				DeviceInstance device = new DeviceInstance();
-				device.InstanceName = name;
-				list.Devices.Add(device);
-			}
-			return list;
+			return new DeviceList();
 		}
 	}
 }
