@@ -117,6 +117,22 @@ namespace NortaLix.Tests
 		}
 
 		[Fact]
+		public void LanguageFromTheFileIsShownAndSavedWhenTheSavedOneDiffers()
+		{
+			File.WriteAllText("language.xml", "<language><item><name>ja-JP</name></item></language>");
+			using (TestSetting setting = new TestSetting())
+			{
+				Assert.Equal("ja-JP", setting.Find<ComboBox>("cbbLanguage").SelectedItem);
+				setting.Show();
+				setting.AcceptButton.PerformClick();
+			}
+			GameOptions loaded = new GameOptions();
+			loaded.SettingFolder = saved.SettingFolder;
+			loaded.Load();
+			Assert.Equal("ja-JP", loaded.Language);
+		}
+
+		[Fact]
 		public void EnumerationGivesAdaptersOfOneNameDifferentDescriptionsAndRebuildsTheList()
 		{
 			Environment.SetEnvironmentVariable("DIRECTX_ADAPTERS", "Display;Display");

@@ -579,7 +579,8 @@ namespace NortaLix.GameSetting
 			{
 				// A value that is not in the list leaves the first entry, chosen in AddLanguage,
 				// selected.
-				cbbLanguage.SelectedItem = value;
+				if (cbbLanguage.Items.Contains(value))
+					cbbLanguage.SelectedItem = value;
 			}
 		}
 		#endregion
