@@ -21,7 +21,7 @@ namespace NortaLix.Tests
 			return options;
 		}
 
-		private static GameOptions LoadFrom(GameOptions saved)
+		internal static GameOptions LoadFrom(GameOptions saved)
 		{
 			GameOptions loaded = new GameOptions();
 			loaded.SettingFolder = saved.SettingFolder;

@@ -80,9 +80,7 @@ namespace NortaLix.Tests
 				setting.Show();
 				setting.AcceptButton.PerformClick();
 			}
-			GameOptions loaded = new GameOptions();
-			loaded.SettingFolder = saved.SettingFolder;
-			loaded.Load();
+			GameOptions loaded = GameOptionsTests.LoadFrom(saved);
 			Assert.Equal(GameOptions.ShockMethod.Gamepad, loaded.Shock);
 			Assert.False(loaded.FullScreen);
 
@@ -126,9 +124,7 @@ namespace NortaLix.Tests
 				setting.Show();
 				setting.AcceptButton.PerformClick();
 			}
-			GameOptions loaded = new GameOptions();
-			loaded.SettingFolder = saved.SettingFolder;
-			loaded.Load();
+			GameOptions loaded = GameOptionsTests.LoadFrom(saved);
 			Assert.Equal("ja-JP", loaded.Language);
 		}
 
