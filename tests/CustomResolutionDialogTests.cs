@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Windows.Forms;
 using NortaLix.GalCore;
 using NortaLix.GameSetting;
 using Xunit;
@@ -22,6 +23,27 @@ namespace NortaLix.Tests
 		{
 			Resolution r = RoundTrip(new Size(800, 600), new Rectangle(0, 0, 1000, 750), Rectangle.Empty);
 			Assert.Equal(new Rectangle(0, 0, 800, 600), r.Bounds);
+
+			using (CustomResolutionDialog dialog = new CustomResolutionDialog())
+			{
+				dialog.Resolution = new Resolution(new Size(800, 600), new Size(4, 3), new Rectangle(0, 300, 400, 300), 1F, Rectangle.Empty, Rectangle.Empty);
+				((NumericUpDown)dialog.Controls.Find("nudScreenWidth", true)[0]).Value = 800;
+				Assert.Equal(new Rectangle(0, 300, 400, 300), dialog.Resolution.Bounds);
+				dialog.Resolution = new Resolution(new Size(800, 600), new Size(4, 3), new Rectangle(400, 0, 400, 300), 1F, Rectangle.Empty, Rectangle.Empty);
+				((NumericUpDown)dialog.Controls.Find("nudScreenHeight", true)[0]).Value = 600;
+				Assert.Equal(new Rectangle(400, 0, 400, 300), dialog.Resolution.Bounds);
+			}
+		}
+
+		[Fact]
+		public void PreviewDrawsACommentBoxThatScalesToNoWidth()
+		{
+			Resolution r = new Resolution(new Size(1280, 960), new Size(4, 3), new Rectangle(0, 0, 1280, 960), 1.6F, Rectangle.Empty, new Rectangle(0, 0, 1, 100));
+			using (CustomResolutionDialog dialog = new CustomResolutionDialog())
+			{
+				dialog.Resolution = r;
+				Assert.Equal(r.CommentArea, dialog.Resolution.CommentArea);
+			}
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -67,6 +68,23 @@ namespace NortaLix.Tests
 				Assert.True(setting.Find<RadioButton>("rdbShockWindow").Checked);
 				Assert.Equal(0, setting.Sound);
 				Assert.Equal(0, setting.Find<ComboBox>("cbbInputDevice").Items.Count);
+			}
+		}
+
+		[Fact]
+		public void NoAdapterOrNoSoundDeviceShowsItsMessageAndEndsTheProgram()
+		{
+			foreach (String devices in new String[] { "DIRECTX_ADAPTERS", "DIRECTX_SOUND_DEVICES" })
+			{
+				ProcessStartInfo program = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GameSetting.exe") + "\"");
+				program.UseShellExecute = false;
+				program.EnvironmentVariables[devices] = "";
+				using (Process setting = Process.Start(program))
+				using (Process.Start("xdotool", "search --sync --onlyvisible --name ^OK$ mousemove --window %1 10 10 click 1"))
+				{
+					Assert.True(setting.WaitForExit(30000));
+					Assert.Equal(0, setting.ExitCode);
+				}
 			}
 		}
 

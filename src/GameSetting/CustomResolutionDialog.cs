@@ -163,9 +163,9 @@ namespace NortaLix.GameSetting {
                     commentRect.Y = (int)((int)nudCommentY.Value * ratio + viewRect.Y + 0.5);
                     commentRect.Width = (int)((int)nudCommentWidth.Value * ratio + 0.5);
                     commentRect.Height = (int)((int)nudCommentHeight.Value * ratio + 0.5);
-                    // A vertical gradient needs a nonzero height. The box fades from transparent
-                    // at the top to white at the bottom.
-                    if (commentRect.Height != 0) {
+                    // The gradient's rectangle needs a nonzero width and height. The box fades from
+                    // transparent at the top to white at the bottom.
+                    if (commentRect.Width != 0 && commentRect.Height != 0) {
                         g.FillRectangle(new LinearGradientBrush(commentRect, Color.Transparent, Color.White, LinearGradientMode.Vertical), 
                                 commentRect);
                     }
@@ -189,11 +189,13 @@ namespace NortaLix.GameSetting {
                 //以Width控制Height级别
                 decimal now = ((NumericUpDown)sender).Value;
                 // Screen width sets height at 4:3, and height sets width, rounding half up: width
-                // 801 gives 600.75 + 0.5, so height 601; height 600 gives width 800.
+                // 801 gives 600.75 + 0.5, so height 601; height 600 gives width 800. The derived
+                // side is capped at the room left after Y or X, and the check at the end then
+                // brings the edited side back to 4:3.
                 if (sender == nudScreenWidth) {
-                    nudScreenHeight.Value = (int)(nudScreenWidth.Value * 3 / 4 + 0.5m);
+                    nudScreenHeight.Value = Math.Min((int)(nudScreenWidth.Value * 3 / 4 + 0.5m), nudResolutionHeight.Value - nudScreenY.Value);
                 }else if (sender == nudScreenHeight) {
-                    nudScreenWidth.Value = (int)(nudScreenHeight.Value * 4 / 3 + 0.5m);
+                    nudScreenWidth.Value = Math.Min((int)(nudScreenHeight.Value * 4 / 3 + 0.5m), nudResolutionWidth.Value - nudScreenX.Value);
                 }
                 //以X, Area, Y, Area中的前者控制后者级别
                 if (sender == nudScreenX && now > nudResolutionWidth.Value - nudScreenWidth.Value) {

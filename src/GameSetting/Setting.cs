@@ -121,11 +121,12 @@ namespace NortaLix.GameSetting
             {
                 cbbGraphicsDevice.Items.Add(ea.UniqueDescription);
             }
-            // With no adapter the user gets a message and the application is asked to exit.
+            // With no adapter the user gets a message and the process ends here, before the
+            // window is shown.
             if (cbbGraphicsDevice.Items.Count == 0)
             {
                 MessageBox.Show("No Graphics Device can be found!");
-                Application.Exit();
+                Environment.Exit(0);
             }
             cbbGraphicsDevice.SelectedIndex = 0;
         }
@@ -283,9 +284,9 @@ namespace NortaLix.GameSetting
                     commentArea.Width = (int)(r.CommentArea.Width * deltaY + .5);
                     commentArea.Height = (int)(r.CommentArea.Height * deltaY + .5);
                     // A vertical gradient from transparent at the top to white at the bottom. It
-                    // is skipped when the area scales to zero height, since its rectangle would
-                    // then be empty.
-                    if (commentArea.Height != 0)
+                    // is skipped when the area scales to zero width or height, since its rectangle
+                    // would then be empty.
+                    if (commentArea.Width != 0 && commentArea.Height != 0)
                     {
                         e.Graphics.FillRectangle(
                             new LinearGradientBrush(
@@ -312,6 +313,7 @@ namespace NortaLix.GameSetting
             {
                 Resolution = crd.Resolution;
             }
+            crd.Dispose();
         }
         #endregion
         #region Property
@@ -395,7 +397,7 @@ namespace NortaLix.GameSetting
             if (cbbSoundDevice.Items.Count == 0)
             {
                 MessageBox.Show("No Sound Device can be found!");
-                Application.Exit();
+                Environment.Exit(0);
             }
             cbbSoundDevice.SelectedIndex = 0;
         }
