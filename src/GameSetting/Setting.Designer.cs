@@ -18,7 +18,7 @@ namespace NortaLix.GameSetting
         private TabPage ptMisc;
         private Button btnCancel;
         private Button btnOk;
-        private Button btnCustomResoultion;
+        private Button btnCustomResolution;
         private Label lblSoundDevice;
         private ComboBox cbbSoundDevice;
         private Label lblInputDevice;
@@ -50,7 +50,7 @@ namespace NortaLix.GameSetting
             this.tcClass = new System.Windows.Forms.TabControl();
 			this.tpGraphics = new System.Windows.Forms.TabPage();
             this.lblCaution = new System.Windows.Forms.Label();
-			this.btnCustomResoultion = new System.Windows.Forms.Button();
+			this.btnCustomResolution = new System.Windows.Forms.Button();
 			this.lblGraphicsDevice = new System.Windows.Forms.Label();
 			this.ckbFullScreen = new System.Windows.Forms.CheckBox();
 			this.cbbResolution = new System.Windows.Forms.ComboBox();
@@ -97,7 +97,7 @@ namespace NortaLix.GameSetting
 			// 
 			resources.ApplyResources(this.tpGraphics, "tpGraphics");
 			this.tpGraphics.Controls.Add(this.lblCaution);
-			this.tpGraphics.Controls.Add(this.btnCustomResoultion);
+			this.tpGraphics.Controls.Add(this.btnCustomResolution);
 			this.tpGraphics.Controls.Add(this.lblGraphicsDevice);
 			this.tpGraphics.Controls.Add(this.ckbFullScreen);
 			this.tpGraphics.Controls.Add(this.cbbResolution);
@@ -112,12 +112,12 @@ namespace NortaLix.GameSetting
 			this.lblCaution.ForeColor = System.Drawing.Color.Red;
             this.lblCaution.Name = "lblCaution";
 			// 
-			// btnCustomResoultion
+			// btnCustomResolution
 			// 
-			resources.ApplyResources(this.btnCustomResoultion, "btnCustomResoultion");
-            this.btnCustomResoultion.Name = "btnCustomResoultion";
-            this.btnCustomResoultion.UseVisualStyleBackColor = true;
-            this.btnCustomResoultion.Click += new System.EventHandler(this.btnCustomResoultion_Click);
+			resources.ApplyResources(this.btnCustomResolution, "btnCustomResolution");
+            this.btnCustomResolution.Name = "btnCustomResolution";
+            this.btnCustomResolution.UseVisualStyleBackColor = true;
+            this.btnCustomResolution.Click += new System.EventHandler(this.btnCustomResolution_Click);
             // 
             // lblGraphicsDevice
             // 

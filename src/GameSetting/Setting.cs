@@ -305,7 +305,7 @@ namespace NortaLix.GameSetting
         /// The dialog opens with the current selection, and only an OK result goes back through the
         /// Resolution setter.
         /// </summary>
-        private void btnCustomResoultion_Click(object sender, EventArgs e)
+        private void btnCustomResolution_Click(object sender, EventArgs e)
         {
             CustomResolutionDialog crd = new CustomResolutionDialog();
             crd.Resolution = Resolution;
