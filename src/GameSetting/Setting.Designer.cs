@@ -14,8 +14,8 @@ namespace NortaLix.GameSetting
         private ComboBox cbbGraphicsDevice;
         private Label lblResolution;
         private TabPage tpSound;
-        private TabPage pbInput;
-        private TabPage ptMisc;
+        private TabPage tpInput;
+        private TabPage tpMisc;
         private Button btnCancel;
         private Button btnOk;
         private Button btnCustomResolution;
@@ -59,7 +59,7 @@ namespace NortaLix.GameSetting
 			this.tpSound = new System.Windows.Forms.TabPage();
 			this.lblSoundDevice = new System.Windows.Forms.Label();
 			this.cbbSoundDevice = new System.Windows.Forms.ComboBox();
-			this.pbInput = new System.Windows.Forms.TabPage();
+			this.tpInput = new System.Windows.Forms.TabPage();
 			this.gpbShock = new System.Windows.Forms.GroupBox();
 			this.rdbShockBoth = new System.Windows.Forms.RadioButton();
 			this.rdbShockWindow = new System.Windows.Forms.RadioButton();
@@ -67,7 +67,7 @@ namespace NortaLix.GameSetting
 			this.rdbShockNone = new System.Windows.Forms.RadioButton();
 			this.lblInputDevice = new System.Windows.Forms.Label();
 			this.cbbInputDevice = new System.Windows.Forms.ComboBox();
-			this.ptMisc = new System.Windows.Forms.TabPage();
+			this.tpMisc = new System.Windows.Forms.TabPage();
 			this.lblLanguage = new System.Windows.Forms.Label();
 			this.cbbLanguage = new System.Windows.Forms.ComboBox();
 			this.btnFont = new System.Windows.Forms.Button();
@@ -78,9 +78,9 @@ namespace NortaLix.GameSetting
 			this.tcClass.SuspendLayout();
 			this.tpGraphics.SuspendLayout();
 			this.tpSound.SuspendLayout();
-			this.pbInput.SuspendLayout();
+			this.tpInput.SuspendLayout();
 			this.gpbShock.SuspendLayout();
-			this.ptMisc.SuspendLayout();
+			this.tpMisc.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// tcClass
@@ -88,8 +88,8 @@ namespace NortaLix.GameSetting
 			resources.ApplyResources(this.tcClass, "tcClass");
 			this.tcClass.Controls.Add(this.tpGraphics);
 			this.tcClass.Controls.Add(this.tpSound);
-			this.tcClass.Controls.Add(this.pbInput);
-			this.tcClass.Controls.Add(this.ptMisc);
+			this.tcClass.Controls.Add(this.tpInput);
+			this.tcClass.Controls.Add(this.tpMisc);
 			this.tcClass.Name = "tcClass";
 			this.tcClass.SelectedIndex = 0;
 			// 
@@ -174,14 +174,14 @@ namespace NortaLix.GameSetting
             this.cbbSoundDevice.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbbSoundDevice.Name = "cbbSoundDevice";
             // 
-            // pbInput
+            // tpInput
             // 
-			resources.ApplyResources(this.pbInput, "pbInput");
-            this.pbInput.Controls.Add(this.gpbShock);
-            this.pbInput.Controls.Add(this.lblInputDevice);
-            this.pbInput.Controls.Add(this.cbbInputDevice);
-            this.pbInput.Name = "pbInput";
-            this.pbInput.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.tpInput, "tpInput");
+            this.tpInput.Controls.Add(this.gpbShock);
+            this.tpInput.Controls.Add(this.lblInputDevice);
+            this.tpInput.Controls.Add(this.cbbInputDevice);
+            this.tpInput.Name = "tpInput";
+            this.tpInput.UseVisualStyleBackColor = true;
             // 
             // gpbShock
             // 
@@ -232,15 +232,15 @@ namespace NortaLix.GameSetting
             this.cbbInputDevice.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbbInputDevice.Name = "cbbInputDevice";
             // 
-            // ptMisc
+            // tpMisc
             // 
-			resources.ApplyResources(this.ptMisc, "ptMisc");
-            this.ptMisc.Controls.Add(this.lblLanguage);
-            this.ptMisc.Controls.Add(this.cbbLanguage);
-            this.ptMisc.Controls.Add(this.btnFont);
-            this.ptMisc.Controls.Add(this.ckbFontDefault);
-            this.ptMisc.Name = "ptMisc";
-            this.ptMisc.UseVisualStyleBackColor = true;
+			resources.ApplyResources(this.tpMisc, "tpMisc");
+            this.tpMisc.Controls.Add(this.lblLanguage);
+            this.tpMisc.Controls.Add(this.cbbLanguage);
+            this.tpMisc.Controls.Add(this.btnFont);
+            this.tpMisc.Controls.Add(this.ckbFontDefault);
+            this.tpMisc.Name = "tpMisc";
+            this.tpMisc.UseVisualStyleBackColor = true;
             // 
             // lblLanguage
             // 
@@ -300,12 +300,12 @@ namespace NortaLix.GameSetting
             this.tpGraphics.PerformLayout();
             this.tpSound.ResumeLayout(false);
             this.tpSound.PerformLayout();
-            this.pbInput.ResumeLayout(false);
-            this.pbInput.PerformLayout();
+            this.tpInput.ResumeLayout(false);
+            this.tpInput.PerformLayout();
             this.gpbShock.ResumeLayout(false);
             this.gpbShock.PerformLayout();
-            this.ptMisc.ResumeLayout(false);
-            this.ptMisc.PerformLayout();
+            this.tpMisc.ResumeLayout(false);
+            this.tpMisc.PerformLayout();
             this.ResumeLayout(false);
         }
     }
