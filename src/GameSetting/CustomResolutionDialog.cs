@@ -245,18 +245,18 @@ namespace NortaLix.GameSetting {
                         nudCommentHeight.Value = nudResolutionHeight.Value - nudCommentY.Value;
                     }
                 //反向检查
-                } else if (sender == nudScreenWidth && ((NumericUpDown)sender).Value > nudResolutionWidth.Value - nudScreenX.Value) {
-                    ((NumericUpDown)sender).Value = nudResolutionWidth.Value - nudScreenX.Value;
-                } else if (sender == nudStateWidth && ((NumericUpDown)sender).Value > nudResolutionWidth.Value - nudStateX.Value) {
-                    ((NumericUpDown)sender).Value = nudResolutionWidth.Value - nudStateX.Value;
-                } else if (sender == nudCommentWidth && ((NumericUpDown)sender).Value > nudResolutionWidth.Value - nudCommentX.Value) {
-                    ((NumericUpDown)sender).Value = nudResolutionWidth.Value - nudCommentX.Value;
-                } else if (sender == nudScreenHeight && ((NumericUpDown)sender).Value > nudResolutionHeight.Value - nudScreenY.Value) {
-                    ((NumericUpDown)sender).Value = nudResolutionHeight.Value - nudScreenY.Value;
-                } else if (sender == nudStateHeight && ((NumericUpDown)sender).Value > nudResolutionHeight.Value - nudStateY.Value) {
-                    ((NumericUpDown)sender).Value = nudResolutionHeight.Value - nudStateY.Value;
-                } else if (sender == nudCommentHeight && ((NumericUpDown)sender).Value > nudResolutionHeight.Value - nudCommentY.Value) {
-                    ((NumericUpDown)sender).Value = nudResolutionHeight.Value - nudCommentY.Value;
+                } else if (sender == nudScreenWidth && nudScreenWidth.Value > nudResolutionWidth.Value - nudScreenX.Value) {
+                    nudScreenWidth.Value = nudResolutionWidth.Value - nudScreenX.Value;
+                } else if (sender == nudStateWidth && nudStateWidth.Value > nudResolutionWidth.Value - nudStateX.Value) {
+                    nudStateWidth.Value = nudResolutionWidth.Value - nudStateX.Value;
+                } else if (sender == nudCommentWidth && nudCommentWidth.Value > nudResolutionWidth.Value - nudCommentX.Value) {
+                    nudCommentWidth.Value = nudResolutionWidth.Value - nudCommentX.Value;
+                } else if (sender == nudScreenHeight && nudScreenHeight.Value > nudResolutionHeight.Value - nudScreenY.Value) {
+                    nudScreenHeight.Value = nudResolutionHeight.Value - nudScreenY.Value;
+                } else if (sender == nudStateHeight && nudStateHeight.Value > nudResolutionHeight.Value - nudStateY.Value) {
+                    nudStateHeight.Value = nudResolutionHeight.Value - nudStateY.Value;
+                } else if (sender == nudCommentHeight && nudCommentHeight.Value > nudResolutionHeight.Value - nudCommentY.Value) {
+                    nudCommentHeight.Value = nudResolutionHeight.Value - nudCommentY.Value;
                 //已经被改变
                 } else if (sender == nudResolutionWidth){
                     // A narrower resolution pulls each area's X back inside, then trims its width

@@ -116,8 +116,7 @@ namespace NortaLix.GameSetting
             // The adapter list read next is taken right after Enumerate, so every call rebuilds
             // the combo from a fresh enumeration.
             Enumeration.Enumerate();
-            List<EnumAdapterInformation> l = Enumeration.AdapterInformationList;
-            foreach (EnumAdapterInformation ea in l)
+            foreach (EnumAdapterInformation ea in Enumeration.AdapterInformationList)
             {
                 cbbGraphicsDevice.Items.Add(ea.UniqueDescription);
             }
@@ -233,7 +232,7 @@ namespace NortaLix.GameSetting
                 // One scale factor taken from the item height keeps the preview in the screen's
                 // aspect ratio. With a 30 px item and 1280*720, deltaY=30/720≈0.0417 and the
                 // preview is (int)(53.3+.5)=53 px wide.
-                double deltaY = (double)e.Bounds.Height / (double)r.Size.Height;
+                double deltaY = (double)e.Bounds.Height / r.Size.Height;
                 screen.Width = (int)(r.Size.Width * deltaY + .5);
                 screen.X = e.Bounds.X + e.Bounds.Width - screen.Width;
                 screen.Y = e.Bounds.Y;
@@ -389,8 +388,7 @@ namespace NortaLix.GameSetting
         protected void AddSoundDevice()
         {
             cbbSoundDevice.Items.Clear();
-            DevicesCollection dc = new DevicesCollection();
-            foreach (DeviceInformation di in dc)
+            foreach (DeviceInformation di in new DevicesCollection())
             {
                 cbbSoundDevice.Items.Add(di.Description);
             }
@@ -433,8 +431,7 @@ namespace NortaLix.GameSetting
 			cbbInputDevice.Items.Clear();
 			// Only attached game controllers are listed, and an empty list is accepted here,
 			// unlike with graphics and sound devices.
-			DeviceList dc = Manager.GetDevices(DeviceClass.GameControl, EnumDevicesFlags.AttachedOnly);
-            foreach (DeviceInstance di in dc)
+            foreach (DeviceInstance di in Manager.GetDevices(DeviceClass.GameControl, EnumDevicesFlags.AttachedOnly))
 			{
 	            cbbInputDevice.Items.Add(di.InstanceName);
 			}
@@ -567,7 +564,7 @@ namespace NortaLix.GameSetting
 				{
 	                // Only seeds the dialog with the saved family at size 11. The default-font box
 	                // is left in its designer state here.
-	                fontDialog.Font = new Font(value, (float)11);
+	                fontDialog.Font = new Font(value, 11);
 				}
             }
         }
